@@ -1,0 +1,83 @@
+using Evently.Models.RequestToServer;
+using Newtonsoft.Json;
+using System;
+using System.Net.Http;
+using System.Text;
+using System.Threading.Tasks;
+
+
+namespace Evently.Services { 
+    public class LoginService : ILoginService
+{
+       
+        public async Task<LoginResponse> Authentificate(LoginRequest loginRequest)
+        {
+            using (var client = new HttpClient())
+            {
+                var loginSerialized = JsonConvert.SerializeObject(loginRequest);
+                var response = await client.PostAsync(
+                    "https://events.example/api/User/Authenticate",
+                    new StringContent(loginSerialized, Encoding.UTF8, "application/json"));
+
+                if (response.IsSuccessStatusCode)
+                {
+                    var json = await response.Content.ReadAsStringAsync();
+                    var apiResponseModel = JsonConvert.DeserializeObject<LoginResponse>(json);
+                    return apiResponseModel;
+                }
+                return null; // Handle unsuccessful requests 
+            }
+        }
+
+        public async Task<QrResponse> GetQR(QrRequest qrRequest)
+        {
+            using (var client = new HttpClient())
+            {
+                try
+                {
+                    var jsonContent = new StringContent(JsonConvert.SerializeObject(qrRequest), Encoding.UTF8, "application/json");
+                    var response = await client.PostAsync(
+                    "https://events.example/api/qr/sendqr"
+                    , jsonContent);
+                    if (response.IsSuccessStatusCode)
+                    {
+                        var json = await response.Content.ReadAsStringAsync();
+                        var apiResponseModel = JsonConvert.DeserializeObject<QrResponse>(json);
+                        return apiResponseModel;
+                    }
+                    return null;
+                }
+                catch (Exception ex)
+                {
+                    var erro = ex.Message;
+                    return null;
+                }
+            }
+        }
+
+        public async Task<string> InOut(QrRequest qrRequest)
+        {
+            using (var client = new HttpClient())
+            {
+                try
+                {
+                    var jsonContent = new StringContent(JsonConvert.SerializeObject(qrRequest), Encoding.UTF8, "application/json");
+                    var response = await client.PostAsync(
+                        "https://events.example/api/qr/InOut",
+                        jsonContent);
+                    if (response.IsSuccessStatusCode)
+                    {
+                        var jsonResponse = await response.Content.ReadAsStringAsync();
+                        return jsonResponse;
+                    }
+                    return null;
+                }
+                catch (Exception ex)
+                {
+                    string erro = ex.Message;
+                    return null;
+                }
+            }
+        }
+    }
+}
