@@ -9,7 +9,7 @@ namespace Evently.Models
         List<string> invites = new List<string>();
         public void AddInvite(List<string> inviteList)
         {
-            for (int i=0;i<201; i++)
+            for (int i=0;i<inviteList.Count; i++)
             {
                 invites.Add(inviteList[i]);
             }

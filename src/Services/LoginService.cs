@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 
 
 namespace Evently.Services { 
-    public class LoginService : ILoginService
+    public class LoginService(string baseUrl = "https://events.example") : ILoginService
 {
        
         public async Task<LoginResponse> Authentificate(LoginRequest loginRequest)
@@ -16,7 +16,7 @@ namespace Evently.Services {
             {
                 var loginSerialized = JsonConvert.SerializeObject(loginRequest);
                 var response = await client.PostAsync(
-                    "https://events.example/api/User/Authenticate",
+                    baseUrl + "/api/User/Authenticate",
                     new StringContent(loginSerialized, Encoding.UTF8, "application/json"));
 
                 if (response.IsSuccessStatusCode)
@@ -37,7 +37,7 @@ namespace Evently.Services {
                 {
                     var jsonContent = new StringContent(JsonConvert.SerializeObject(qrRequest), Encoding.UTF8, "application/json");
                     var response = await client.PostAsync(
-                    "https://events.example/api/qr/sendqr"
+                    baseUrl + "/api/qr/sendqr"
                     , jsonContent);
                     if (response.IsSuccessStatusCode)
                     {
@@ -63,7 +63,7 @@ namespace Evently.Services {
                 {
                     var jsonContent = new StringContent(JsonConvert.SerializeObject(qrRequest), Encoding.UTF8, "application/json");
                     var response = await client.PostAsync(
-                        "https://events.example/api/qr/InOut",
+                        baseUrl + "/api/qr/InOut",
                         jsonContent);
                     if (response.IsSuccessStatusCode)
                     {
