@@ -47,9 +47,8 @@ namespace Evently.Services {
                     }
                     return null;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    var erro = ex.Message;
                     return null;
                 }
             }
@@ -72,9 +71,8 @@ namespace Evently.Services {
                     }
                     return null;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string erro = ex.Message;
                     return null;
                 }
             }
