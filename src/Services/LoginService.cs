@@ -22,8 +22,7 @@ namespace Evently.Services {
                 if (response.IsSuccessStatusCode)
                 {
                     var json = await response.Content.ReadAsStringAsync();
-                    var apiResponseModel = JsonConvert.DeserializeObject<LoginResponse>(json);
-                    return apiResponseModel;
+                    return JsonConvert.DeserializeObject<LoginResponse>(json);
                 }
                 return null; // Handle unsuccessful requests 
             }
@@ -42,8 +41,7 @@ namespace Evently.Services {
                     if (response.IsSuccessStatusCode)
                     {
                         var json = await response.Content.ReadAsStringAsync();
-                        var apiResponseModel = JsonConvert.DeserializeObject<QrResponse>(json);
-                        return apiResponseModel;
+                        return JsonConvert.DeserializeObject<QrResponse>(json);
                     }
                     return null;
                 }
@@ -66,8 +64,7 @@ namespace Evently.Services {
                         jsonContent);
                     if (response.IsSuccessStatusCode)
                     {
-                        var jsonResponse = await response.Content.ReadAsStringAsync();
-                        return jsonResponse;
+                        return await response.Content.ReadAsStringAsync();
                     }
                     return null;
                 }
